@@ -87,6 +87,7 @@ namespace HomeDashboard
             this.pnlTop.Name = "pnlTop";
             this.pnlTop.Size = new System.Drawing.Size(700, 66);
             this.pnlTop.TabIndex = 0;
+            this.pnlTop.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Win_MouseMove);
             // 
             // btnClose
             // 

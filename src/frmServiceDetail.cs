@@ -165,6 +165,7 @@ namespace HomeDashboard
 	    pnlTop.Name = "pnlTop";
 	    pnlTop.Size = new System.Drawing.Size(700, 66);
 	    pnlTop.TabIndex = 0;
+	    pnlTop.MouseMove += new System.Windows.Forms.MouseEventHandler(Win_MouseMove);
 	    // 
 	    // btnClose
 	    // 

@@ -112,7 +112,7 @@ namespace HomeDashboard
             System.Drawing.Bitmap btnBmp3 = new System.Drawing.Bitmap(Image.FromStream(Shared.AssemblyWinUI.GetManifestResourceStream("HomeDashboard.Resources.process-image.png")));
             btnImage.NormalImage = btnBmp3.Clone(new Rectangle(0, 0, 293, 39), PixelFormat.Format64bppPArgb);
             btnImage.MouseMoveImage = btnBmp3.Clone(new Rectangle(293, 0, 293, 39), PixelFormat.Format64bppPArgb);
-            btnImage.MouseDownImage = btnBmp3.Clone(new Rectangle(293,0,293,39),PixelFormat.Format64bppPArgb); ;
+            btnImage.MouseDownImage = btnBmp3.Clone(new Rectangle(586,0,293,39),PixelFormat.Format64bppPArgb); ;
             btnBmp3.Dispose();
         }
 
