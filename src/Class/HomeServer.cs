@@ -54,7 +54,9 @@ namespace HomeDashboard.Class
                 Stream myStream = myResponse.GetResponseStream();
                 //读取流中的内容
                 string strResult = (new StreamReader(myStream, Encoding.UTF8)).ReadToEnd();
-                // The response and its stream are not disposed here.
+                // Closing the response frees its connection; left open, the third request to the
+                // same service waits for a free connection until it times out.
+                myResponse.Close();
                 return strResult;
             }
             catch (Exception)

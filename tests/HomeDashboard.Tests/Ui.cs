@@ -23,6 +23,7 @@ namespace HomeDashboard.Tests
     static class Ui
     {
         private static readonly Control invoker;
+        private static Exception stepError;
         private const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
         static Ui()
@@ -51,6 +52,7 @@ namespace HomeDashboard.Tests
         public static void Run(Action action)
         {
             Exception error = null;
+            stepError = null;
             IAsyncResult done = invoker.BeginInvoke((Action)(() =>
             {
                 try { action(); }
@@ -72,6 +74,7 @@ namespace HomeDashboard.Tests
                 }
                 throw new TimeoutException("left open:" + open);
             }
+            error = stepError ?? error;
             if (error != null) throw new Exception(error.Message, error);
         }
 
@@ -83,12 +86,28 @@ namespace HomeDashboard.Tests
         {
             Queue<Func<Form, bool>> queue = new Queue<Func<Form, bool>>(steps);
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            Form taken = null;
             timer.Interval = 200;
             timer.Tick += (sender, e) =>
             {
+                // The dialog the last step took may still be closing, so it is not offered again.
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                if (queue.Count == 0) timer.Stop();
-                else if (top != null && queue.Peek()(top)) queue.Dequeue();
+                try
+                {
+                    if (queue.Count == 0) timer.Stop();
+                    else if (top != null && top != taken && queue.Peek()(top))
+                    {
+                        taken = top;
+                        queue.Dequeue();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    // A failed step cancels the dialogs, and Run reports it.
+                    stepError = ex;
+                    timer.Stop();
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) form.DialogResult = DialogResult.Cancel;
+                }
             };
             timer.Start();
         }
