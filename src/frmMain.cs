@@ -200,6 +200,7 @@ namespace HomeDashboard
                     lblCompany.BackColor = Color.White;
                     lblCompany.Font = new Font("微软雅黑", 15F);
                     lblCompany.ForeColor = Color.FromArgb(81, 153, 186);
+                    lblCompany.Margin = new Padding(5);
                     lblCompany.Size = new Size(347, 70);
                     lblCompany.TextAlign = ContentAlignment.MiddleCenter;
                     lblCompany.Text = company.companyName + "\r\n" + company.companyPhone;
