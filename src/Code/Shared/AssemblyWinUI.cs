@@ -1,3 +1,4 @@
+// The forms name it as Shared.AssemblyWinUI from namespaces that do not hold Code.Shared.
 global using Shared = HomeDashboard.Code.Shared;
 
 using System.IO;
