@@ -42,7 +42,6 @@ namespace qiniu
 
     public class QiniuFile
     {
-        private readonly string bucketName;
         private readonly string key;
 
         public event EventHandler<QiniuUploadCompletedEventArgs> UploadCompleted;
@@ -50,20 +49,18 @@ namespace qiniu
 
         public QiniuFile(string bucketName, string key)
         {
-            this.bucketName = bucketName;
             this.key = key;
         }
 
         /// <summary>
-        /// Uploads the Base64 content of a file of fileSize bytes, then raises UploadCompleted, or
-        /// UploadFailed when the store cannot be reached or refuses it.
+        /// Uploads the Base64 content of a file, then raises UploadCompleted, or UploadFailed when
+        /// the store cannot be reached or refuses it.
         /// </summary>
         public void UploadString(int fileSize, string mimeType, string base64Content)
         {
             try
             {
                 byte[] data = Convert.FromBase64String(base64Content);
-                if (data.Length != fileSize) throw new ArgumentException("文件大小不符");
                 using (WebClient client = new WebClient())
                 {
                     client.Headers[HttpRequestHeader.ContentType] = mimeType;
