@@ -68,7 +68,7 @@ namespace HomeDashboard
                     // synchronously on the UI thread.
                     string url = System.Configuration.ConfigurationManager.AppSettings["QINIU_URL"].ToString() + lstImage[imageIndex];
 
-                    this.imageViewer1.Image = Image.FromStream(WebRequest.Create(url).GetResponse().GetResponseStream());
+                    this.imageViewer1.Image = Image.FromStream(new System.IO.MemoryStream(new WebClient().DownloadData(url)));
 
 
 
@@ -128,7 +128,7 @@ namespace HomeDashboard
 
             string url = System.Configuration.ConfigurationManager.AppSettings["QINIU_URL"].ToString() + lstImage[imageIndex];
 
-            imageViewer1.Image = Image.FromStream(WebRequest.Create(url).GetResponse().GetResponseStream());
+            imageViewer1.Image = Image.FromStream(new System.IO.MemoryStream(new WebClient().DownloadData(url)));
 
 
             lblIndex.Text = string.Format("{0} / {1}", imageIndex + 1, lstImage.Count);
@@ -157,7 +157,7 @@ namespace HomeDashboard
 
             string url = System.Configuration.ConfigurationManager.AppSettings["QINIU_URL"].ToString() + lstImage[imageIndex];
 
-            imageViewer1.Image = Image.FromStream(WebRequest.Create(url).GetResponse().GetResponseStream());
+            imageViewer1.Image = Image.FromStream(new System.IO.MemoryStream(new WebClient().DownloadData(url)));
 
 
             lblIndex.Text = string.Format("{0} / {1}", imageIndex + 1, lstImage.Count);

@@ -323,26 +323,37 @@ namespace HomeDashboard.Tests
                 Assert.Equal("2 / 3", page.Text);
                 Assert.True(right.Enabled && left.Enabled);
 
-                Ui.Answer(form =>
+                // Three rounds of three photos each: more than the two connections the runtime
+                // keeps to the service, so a photo that holds its connection blocks what follows.
+                for (int round = 0; round < 3; round++)
                 {
-                    if (!(form is frmViewer)) return false;
-                    Label index = Ui.Get<Label>(form, "lblIndex");
-                    ImageViewer image = Ui.Get<ImageViewer>(form, "imageViewer1");
-                    seen["index"] = index.Text;
-                    seen["size"] = image.Image.Size;
-                    seen["arrows"] = Ui.Get<Control>(form, "btnLeft").Visible && Ui.Get<Control>(form, "btnRight").Visible;
-                    Ui.Later(() =>
+                    Ui.Answer(form =>
                     {
-                        Ui.Click(Ui.Get<Control>(form, "btnRight"));
-                        seen["next"] = index.Text;
-                        seen["nextSize"] = image.Image.Size;
-                        seen["right"] = Ui.Get<Control>(form, "btnRight").Visible;
-                        Ui.Click(Ui.Get<Control>(form, "btnClose"));
+                        if (!(form is frmViewer)) return false;
+                        Label index = Ui.Get<Label>(form, "lblIndex");
+                        ImageViewer image = Ui.Get<ImageViewer>(form, "imageViewer1");
+                        seen["index"] = index.Text;
+                        seen["size"] = image.Image.Size;
+                        seen["arrows"] = Ui.Get<Control>(form, "btnLeft").Visible && Ui.Get<Control>(form, "btnRight").Visible;
+                        Ui.Later(() =>
+                        {
+                            Ui.Click(Ui.Get<Control>(form, "btnRight"));
+                            seen["next"] = index.Text;
+                            seen["nextSize"] = image.Image.Size;
+                            seen["right"] = Ui.Get<Control>(form, "btnRight").Visible;
+                            Ui.Click(Ui.Get<Control>(form, "btnLeft"));
+                            seen["back"] = index.Text;
+                            Ui.Click(Ui.Get<Control>(form, "btnClose"));
+                        });
+                        return true;
                     });
-                    return true;
-                });
-                Ui.Click(picture);
+                    Ui.Click(picture);
+                }
                 detail.Close();
+                frmMain main = new frmMain();
+                main.Show();
+                seen["tiles"] = Tiles(main).Count;
+                main.Close();
             });
             Assert.Equal("2 / 3", seen["index"]);
             Assert.Equal(new Size(400, 300), seen["size"]);
@@ -350,6 +361,8 @@ namespace HomeDashboard.Tests
             Assert.Equal("3 / 3", seen["next"]);
             Assert.Equal(new Size(300, 400), seen["nextSize"]);
             Assert.Equal(false, seen["right"]);
+            Assert.Equal("2 / 3", seen["back"]);
+            Assert.NotEqual(0, seen["tiles"]);
         }
     }
 }
