@@ -76,7 +76,9 @@ namespace HomeDashboard.Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(folder);
-            string path = Path.Combine(folder, "photo.png");
+            // Not named as a picture: Mono's file dialog then makes no thumbnail for it, whose
+            // thread fails when the dialog closes before it is done.
+            string path = Path.Combine(folder, "photo.dat");
             using (Bitmap bitmap = new Bitmap(40, 30))
             {
                 using (Graphics g = Graphics.FromImage(bitmap)) g.Clear(colour);
