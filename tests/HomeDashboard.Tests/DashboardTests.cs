@@ -147,6 +147,23 @@ namespace HomeDashboard.Tests
             });
         }
 
+        [Fact]
+        public void DraggingTheDialogsTopBarsLeavesThemOpen()
+        {
+            Ui.Run(() =>
+            {
+                foreach (Form dialog in new Form[] { new frmServiceDetail(), new frmServiceProcess(), new frmHouseDetail() })
+                {
+                    dialog.Show();
+                    Control top = Ui.Get<Control>(dialog, "pnlTop");
+                    typeof(Control).GetMethod("OnMouseMove", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(top, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 300, 5, 0) });
+                    Assert.True(dialog.Visible);
+                    dialog.Close();
+                }
+            });
+        }
+
         private static Color BoxColour(SkinCheckBox box, int x)
         {
             using (Bitmap bitmap = new Bitmap(box.Width, box.Height))
