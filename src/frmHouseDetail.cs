@@ -157,7 +157,7 @@ namespace HomeDashboard
                 // Sending WM_SYSCOMMAND with this code after releasing capture lets the system
                 // drag the borderless window while the left button is held within the caption
                 // height.
-                Win32.SendMessage(Handle, 0x0112, 0xF009, 0);
+                Win32.SendMessage(Handle, 0x0112, 0xF012, 0);
             }
         }
         #endregion

@@ -385,7 +385,7 @@ namespace HomeDashboard
                     if (e.Y <= SystemInformation.CaptionHeight)
                     {
                         Win32.ReleaseCapture();
-                        Win32.SendMessage(base.Handle, 0x112, 0xf009, 0);
+                        Win32.SendMessage(base.Handle, 0x112, 0xf012, 0);
                     }
                 }
             }

@@ -170,7 +170,7 @@ namespace HomeDashboard
             // 
             this.openFileDialog1.DefaultExt = "jpg";
             this.openFileDialog1.DereferenceLinks = false;
-            this.openFileDialog1.Filter = "图像文件|*.jpg;*.jpeg;*.png;*.gif,*.bmp;";
+            this.openFileDialog1.Filter = "图像文件|*.jpg;*.jpeg;*.png;*.gif;*.bmp;";
             this.openFileDialog1.Title = "添加处理照片";
             // 
             // imageList1

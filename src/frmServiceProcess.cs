@@ -64,15 +64,16 @@ namespace HomeDashboard
             string strLine = string.Empty;
             while ((strLine = sr.ReadLine()) != null)
             {
-                if (string.IsNullOrEmpty(strLine)) continue;
+                if (string.IsNullOrEmpty(strLine) || strLine.IndexOf('：') < 0) continue;
                 // Each line is split on the full-width colon: the part before it becomes the menu
-                // caption and the part after it is kept in the tooltip. A non-empty line with no
-                // such colon has no second part, so arrMessage[1] throws.
+                // caption and the part after it is kept in the tooltip. A line with no such colon
+                // has no second part and is skipped.
                 string[] arrMessage = strLine.Split('：');
                 cmsQuickReply.Items.Add(arrMessage[0], imageList1.Images[0]);
                 cmsQuickReply.Items[cmsQuickReply.Items.Count - 1].ToolTipText = arrMessage[1];
                 cmsQuickReply.Items[cmsQuickReply.Items.Count - 1].Click += new EventHandler(replyItem_Click);
             }
+            sr.Close();
         }
 
         /// <summary>
@@ -154,7 +155,7 @@ namespace HomeDashboard
                 Win32.ReleaseCapture();
                 // 0x0112 is WM_SYSCOMMAND; after ReleaseCapture it lets Windows move this
                 // borderless form as though its title bar were being dragged.
-                Win32.SendMessage(this.Handle, 0x0112, 0xF009, 0);
+                Win32.SendMessage(this.Handle, 0x0112, 0xF012, 0);
             }
         }
 

@@ -37,17 +37,20 @@ namespace HomeDashboard
             btnClose.NormalImage = close.Clone(new Rectangle(0 * 37, 0, 37, 37), PixelFormat.Format64bppPArgb);
             btnClose.MouseMoveImage = close.Clone(new Rectangle(1 * 37, 0, 37, 37), PixelFormat.Format64bppPArgb);
             btnClose.MouseDownImage = close.Clone(new Rectangle(2 * 37, 0, 37, 37), PixelFormat.Format64bppPArgb);
+            close.Dispose();
 
 
             // Arrow frames are 43x80: normal at x 0, hover at x 43.
             Bitmap left = new Bitmap(Image.FromStream(Code.Shared.AssemblyWinUI.GetManifestResourceStream("HomeDashboard.Resources.viewer-left.png")));
             btnLeft.NormalImage = left.Clone(new Rectangle(0, 0, 43, 80), PixelFormat.Format64bppPArgb);
             btnLeft.MouseMoveImage = left.Clone(new Rectangle(1 * 43, 0, 43, 80), PixelFormat.Format64bppPArgb);
+            left.Dispose();
 
 
             Bitmap right = new Bitmap(Image.FromStream(Code.Shared.AssemblyWinUI.GetManifestResourceStream("HomeDashboard.Resources.viewer-right.png")));
             btnRight.NormalImage = right.Clone(new Rectangle(0, 0, 43, 80), PixelFormat.Format64bppPArgb);
             btnRight.MouseMoveImage = right.Clone(new Rectangle(1 * 43, 0, 43, 80), PixelFormat.Format64bppPArgb);
+            right.Dispose();
         
         
         

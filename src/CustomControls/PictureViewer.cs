@@ -110,6 +110,8 @@ namespace HomeDashboard.CustomControls
                 btnRight.NormalImage = bmpRight.Clone(new Rectangle(0, 0, 36, 36), PixelFormat.Format64bppPArgb);
                 btnRight.Enabled = true;
             }
+            bmpRight.Dispose();
+            bmpLeft.Dispose();
 
             #endregion
         }
@@ -142,6 +144,8 @@ namespace HomeDashboard.CustomControls
                 btnLeft.NormalImage = bmpLeft.Clone(new Rectangle(0, 0, 36, 36), PixelFormat.Format64bppPArgb);
                 btnLeft.Enabled = true;
             }
+            bmpRight.Dispose();
+            bmpLeft.Dispose();
 
             #endregion
         }
@@ -158,14 +162,21 @@ namespace HomeDashboard.CustomControls
                 lstImages.Clear();
                 strImages = value;
 
-                // A null or empty value clears the list but leaves the label and picture
-                // unchanged.
-                if (!string.IsNullOrEmpty(strImages))
+                // A value that is null, empty or only separators clears the list but leaves the
+                // label and picture unchanged.
+                if (!string.IsNullOrEmpty(strImages) && strImages.Trim(';').Length > 0)
                 {
                     foreach (string  strPath  in strImages.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
                     {
                         lstImages.Add(strPath);
                     }
+
+                    // A new list is shown from its first image, so the left arrow is disabled.
+                    imageIndex = 0;
+                    Bitmap bmpLeft = new Bitmap(Image.FromStream(AssemblyWinUI.GetManifestResourceStream(@"HomeDashboard.Resources.arrow-left.png")));
+                    btnLeft.NormalImage = bmpLeft.Clone(new Rectangle(108, 0, 36, 36), PixelFormat.Format64bppPArgb);
+                    btnLeft.Enabled = false;
+                    bmpLeft.Dispose();
 
                     lblPage.Text = string.Format("{0} / {1}", imageIndex + 1, lstImages.Count);
 
@@ -200,6 +211,7 @@ namespace HomeDashboard.CustomControls
                 frm.ImageList = lstImages;
                 frm.ImageIndex = imageIndex;
                 frm.ShowDialog();
+                frm.Dispose();
             }
         }
 

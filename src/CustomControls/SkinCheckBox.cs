@@ -45,8 +45,8 @@ namespace HomeDashboard.CustomControls
             {
                 this.state = State.MouseDown;
                 base.Invalidate();
-                base.OnMouseDown(e);
             }
+            base.OnMouseDown(e);
         }
 
         protected override void OnMouseEnter(EventArgs e)

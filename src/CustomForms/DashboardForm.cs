@@ -76,16 +76,19 @@ namespace HomeDashboard.CustomForms
             btnMin.NormalImage = bMin.Clone(new Rectangle(0, 0, 33, 33), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
             btnMin.MouseMoveImage = bMin.Clone(new Rectangle(33, 0, 33, 33), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
             btnMin.MouseDownImage = bMin.Clone(new Rectangle(66, 0, 33, 33), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
+            bMin.Dispose();
 
             Bitmap bClose = new Bitmap(Image.FromStream(Shared.AssemblyWinUI.GetManifestResourceStream("HomeDashboard.Resources.dashboard-close.png")));
             btnClose.NormalImage = bClose.Clone(new Rectangle(0, 0, 33, 33), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
             btnClose.MouseMoveImage = bClose.Clone(new Rectangle(33, 0, 33, 33), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
             btnClose.MouseDownImage = bClose.Clone(new Rectangle(66, 0, 33, 33), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
+            bClose.Dispose();
 
             Bitmap bQrCode = new Bitmap(Image.FromStream(Shared.AssemblyWinUI.GetManifestResourceStream("HomeDashboard.Resources.qr-code.png")));
             btnQrCode.NormalImage = bQrCode.Clone(new Rectangle(0, 0, 33, 33), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
             btnQrCode.MouseMoveImage = bQrCode.Clone(new Rectangle(33, 0, 33, 33), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
             btnQrCode.MouseDownImage = bQrCode.Clone(new Rectangle(66, 0, 33, 33), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
+            bQrCode.Dispose();
         }
 
         /// <summary>
@@ -187,6 +190,7 @@ namespace HomeDashboard.CustomForms
             {
                 btnSpeech.NormalImage = bs.Clone(new Rectangle(20, 0, 20, 24), System.Drawing.Imaging.PixelFormat.Format64bppPArgb);
             }            
+            bs.Dispose();
         }
 
         /// <summary>
@@ -207,6 +211,7 @@ namespace HomeDashboard.CustomForms
             // Modal: the dashboard waits until the QR window is closed.
             frmQrCode f = new frmQrCode();
             f.ShowDialog();
+            f.Dispose();
         }
 
         protected override void Dispose(bool disposing)

@@ -61,6 +61,16 @@ namespace HomeDashboard.Tests
             };
         }
 
+        private static Func<Form, bool> PickListed(string path)
+        {
+            return top =>
+            {
+                if (top is frmServiceProcess || Ui.IsMessageBox(top)) return false;
+                Ui.PickListed(top, path);
+                return true;
+            };
+        }
+
         private static Func<Form, bool> MessageOk(List<string> messages)
         {
             return top =>
@@ -72,17 +82,20 @@ namespace HomeDashboard.Tests
             };
         }
 
-        private static string Photo(Color colour)
+        /// <summary>
+        /// A photo in a folder of its own, named "photo.dat" unless a name is given: Mono's file
+        /// dialog makes no thumbnail for it then, whose thread fails when the dialog closes
+        /// before it is done.
+        /// </summary>
+        private static string Photo(Color colour, string name = "photo.dat")
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(folder);
-            // Not named as a picture: Mono's file dialog then makes no thumbnail for it, whose
-            // thread fails when the dialog closes before it is done.
-            string path = Path.Combine(folder, "photo.dat");
+            string path = Path.Combine(folder, name);
             using (Bitmap bitmap = new Bitmap(40, 30))
             {
                 using (Graphics g = Graphics.FromImage(bitmap)) g.Clear(colour);
-                bitmap.Save(path, ImageFormat.Png);
+                bitmap.Save(path, name.EndsWith(".gif") ? ImageFormat.Gif : ImageFormat.Png);
             }
             return path;
         }
@@ -199,14 +212,17 @@ namespace HomeDashboard.Tests
         public void ProcessingACallSendsTheReplyAndPhotosAndTakesItOffTheList()
         {
             string first = Photo(Color.Red);
-            string second = Photo(Color.Blue);
+            // The second is a GIF, picked from the dialog's list of pictures.
+            string second = Photo(Color.Blue, "photo.gif");
+            byte[] secondBytes = File.ReadAllBytes(second);
             string[] replies = null;
             string description = null;
             List<string> keys = null;
-            // The quick replies are read beside the program, which is the test host here.
+            // The quick replies are read beside the program, which is the test host here; a line
+            // with no full-width colon is no reply.
             string beside = Path.Combine(Application.StartupPath, "ReplyMessage.txt");
             bool placed = !File.Exists(beside);
-            if (placed) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ReplyMessage.txt"), beside);
+            if (placed) File.WriteAllText(beside, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ReplyMessage.txt")) + "备注\n", System.Text.Encoding.Default);
             try
             {
                 Ui.Run(() =>
@@ -227,7 +243,7 @@ namespace HomeDashboard.Tests
                         },
                         Pick(first),
                         Press(typeof(frmServiceProcess), "btnImage"),
-                        Pick(second),
+                        PickListed(second),
                         form =>
                         {
                             if (!(form is frmServiceProcess)) return false;
@@ -244,13 +260,15 @@ namespace HomeDashboard.Tests
             finally
             {
                 if (placed) File.Delete(beside);
+                // The dialog opens in its last folder next time: one with no pictures.
+                File.Delete(second);
             }
             Assert.Equal(new[] { "已处理", "已安排维修", "已清理" }, replies);
             Assert.Equal("您好，您反映的问题已处理完毕，感谢您的支持！", description);
             Assert.Equal(2, keys.Count);
             using (WebClient client = new WebClient())
             {
-                Assert.Equal(File.ReadAllBytes(second), client.DownloadData(PhotoUrl(keys[0])));
+                Assert.Equal(secondBytes, client.DownloadData(PhotoUrl(keys[0])));
                 Assert.Equal(File.ReadAllBytes(first), client.DownloadData(PhotoUrl(keys[1])));
             }
             Dictionary<string, object> call = Call("s003");
@@ -351,6 +369,11 @@ namespace HomeDashboard.Tests
                     });
                     Ui.Click(picture);
                 }
+                // A new, shorter list is shown from its first photo.
+                detail.ServiceImages = "call-1.png";
+                Assert.Equal("1 / 1", page.Text);
+                Assert.Equal(PhotoUrl("call-1.png"), picture.ImageLocation);
+                Assert.False(left.Enabled || right.Enabled);
                 detail.Close();
                 frmMain main = new frmMain();
                 main.Show();

@@ -170,6 +170,38 @@ namespace HomeDashboard.Tests
             });
         }
 
+        /// <summary>
+        /// Opens the file's folder in an open dialog and, once its list and thumbnails are drawn,
+        /// picks the file from the list as a user would; a file the list lacks cancels the dialog.
+        /// </summary>
+        public static void PickListed(Form dialog, string path)
+        {
+            List<Control> all = Descendants(dialog).ToList();
+            Button accept = all.OfType<Button>().First(b => b.Text == "Open");
+            Control name = all.First(c => c.GetType() == typeof(ComboBox) && c.Top == accept.Top);
+            ListView list = all.OfType<ListView>().First();
+            System.Windows.Forms.Timer wait = new System.Windows.Forms.Timer();
+            wait.Interval = 500;
+            wait.Tick += (sender, e) =>
+            {
+                wait.Stop();
+                ListViewItem item = list.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == Path.GetFileName(path));
+                if (item == null)
+                {
+                    dialog.DialogResult = DialogResult.Cancel;
+                    return;
+                }
+                item.Selected = true;
+                accept.PerformClick();
+            };
+            Later(() =>
+            {
+                name.Text = Path.GetDirectoryName(path);
+                accept.PerformClick();
+                wait.Start();
+            });
+        }
+
         public static IEnumerable<Control> Descendants(Control parent)
         {
             foreach (Control child in parent.Controls)
