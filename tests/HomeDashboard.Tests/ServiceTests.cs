@@ -51,22 +51,13 @@ namespace HomeDashboard.Tests
             };
         }
 
-        private static Func<Form, bool> Pick(string path)
+        private static Func<Form, bool> Pick(string path, bool listed = false)
         {
             return top =>
             {
                 if (top is frmServiceProcess || Ui.IsMessageBox(top)) return false;
-                Ui.PickFile(top, path, "Open");
-                return true;
-            };
-        }
-
-        private static Func<Form, bool> PickListed(string path)
-        {
-            return top =>
-            {
-                if (top is frmServiceProcess || Ui.IsMessageBox(top)) return false;
-                Ui.PickListed(top, path);
+                if (listed) Ui.PickListed(top, path);
+                else Ui.PickFile(top, path, "Open");
                 return true;
             };
         }
@@ -243,7 +234,7 @@ namespace HomeDashboard.Tests
                         },
                         Pick(first),
                         Press(typeof(frmServiceProcess), "btnImage"),
-                        PickListed(second),
+                        Pick(second, true),
                         form =>
                         {
                             if (!(form is frmServiceProcess)) return false;

@@ -176,10 +176,8 @@ namespace HomeDashboard.Tests
         /// </summary>
         public static void PickListed(Form dialog, string path)
         {
-            List<Control> all = Descendants(dialog).ToList();
-            Button accept = all.OfType<Button>().First(b => b.Text == "Open");
-            Control name = all.First(c => c.GetType() == typeof(ComboBox) && c.Top == accept.Top);
-            ListView list = all.OfType<ListView>().First();
+            Button accept = Descendants(dialog).OfType<Button>().First(b => b.Text == "Open");
+            ListView list = Descendants(dialog).OfType<ListView>().First();
             System.Windows.Forms.Timer wait = new System.Windows.Forms.Timer();
             wait.Interval = 500;
             wait.Tick += (sender, e) =>
@@ -194,12 +192,8 @@ namespace HomeDashboard.Tests
                 item.Selected = true;
                 accept.PerformClick();
             };
-            Later(() =>
-            {
-                name.Text = Path.GetDirectoryName(path);
-                accept.PerformClick();
-                wait.Start();
-            });
+            PickFile(dialog, Path.GetDirectoryName(path), "Open");
+            wait.Start();
         }
 
         public static IEnumerable<Control> Descendants(Control parent)
